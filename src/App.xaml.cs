@@ -1,0 +1,8 @@
+using System.Windows;
+
+namespace POSAppWPF
+{
+    public partial class App : Application
+    {
+    }
+}
