@@ -31,9 +31,9 @@ namespace POSAppWPF
                 // first.
                 int pret = int.Parse(txtPret.Text);
                 string categorie = txtCategorie.Text;
-                // idCounter++ is evaluated before the code string, so the code carries the next
-                // id, not this item's: id 1 gets code "C2".
-                Produs p = new Produs(idCounter++, nume, "C"+idCounter, "Generic", pret, categorie);
+                // The code carries this item's own id (id 1 gets code "C1"); the counter advances
+                // only after the code string is built.
+                Produs p = new Produs(idCounter, nume, "C"+idCounter++, "Generic", pret, categorie);
                 produsMgr.Adauga(p);
                 lstProduse.Items.Add(p.ToString());
                 // The selection list holds the object itself, not its string, so the bundle tab
@@ -56,9 +56,9 @@ namespace POSAppWPF
                 string nume = txtServiciuNume.Text;
                 int pret = int.Parse(txtServiciuPret.Text);
                 string categorie = txtServiciuCategorie.Text;
-                // As with products, the "S" code uses the already incremented counter, and
+                // As with products, the "S" code carries the item's own id, and
                 // products and services share one counter, so ids are unique across both kinds.
-                var s = new Serviciu(idCounter++, nume, "S" + idCounter, "Generic", pret, categorie);
+                var s = new Serviciu(idCounter, nume, "S" + idCounter++, "Generic", pret, categorie);
                 serviciuMgr.Adauga(s);
                 lstServicii.Items.Add(s.ToString());
                 lstSelectieServicii.Items.Add(s);
@@ -199,9 +199,10 @@ namespace POSAppWPF
 					pachete.Clear();
 					foreach (var obj in continut)
 					{
-						// Objects of any other type in the file are ignored. idCounter is not
-						// reset or raised, so new items after a load can reuse ids already in the
+						// Objects of any other type in the file are ignored. idCounter is raised
+						// above every id loaded, so new items after a load take ids not in the
 						// file.
+						idCounter = Math.Max(idCounter, obj.Id + 1);
 						if (obj is Produs p)
 						{
 							produsMgr.Adauga(p);

@@ -1,0 +1,7 @@
+namespace EntitatiPOS
+{
+    public interface ICriteriu
+    {
+        bool EsteSatisfacut(ProdusAbstract element);
+    }
+}

@@ -1,0 +1,9 @@
+using System.Collections.Generic;
+
+namespace EntitatiPOS
+{
+    public interface IFiltrare
+    {
+        List<ProdusAbstract> Filtreaza(List<ProdusAbstract> elemente, ICriteriu criteriu);
+    }
+}
